@@ -175,7 +175,7 @@ sealed class _SmallBasicProgram
     
     TextWindow.WriteLine("Вопрос №9. Чему равносильно логическое выражение (not(A) and not(B))? Введите цифру ответа и нажмите Enter. Варианты ответа:");
     TextWindow.WriteLine("1) not(A) and B or A");
-    TextWindow.WriteLine("2) A or B");
+    TextWindow.WriteLine("2) not(A or B)");
     TextWindow.WriteLine("3) not(a or not(B))");
     TextWindow.WriteLine("4) A and B");
     answ9 = TextWindow.Read();

@@ -49,6 +49,7 @@ public class QuizTests
 
     Assert.StartsWith("Добро пожаловать в Тесты по информатике: раздел Pascal!!!", printed);
     Assert.DoesNotContain("Вас приветствует утилита", printed);
+    Assert.Contains("2) not(A or B)\n", printed);
     string results = After(printed, "Тестирование окончено.");
     Assert.DoesNotContain("Пароль введен неверно", results);
     Assert.DoesNotContain("[поставочный пароль был изменен]", results);
