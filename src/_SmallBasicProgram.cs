@@ -23,10 +23,10 @@ sealed class _SmallBasicProgram
   internal static void _Main()
   {
     Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
-    originalpass = (Primitive)"105043";
+    originalpass = "105043";
     // Kept as the text "True" or "False" rather than a boolean. The check before the results
     // compares against the exact text "True", so both places must use the same spelling.
-    waspasschanged = (Primitive)"False";
+    waspasschanged = "False";
     // Incremented once per correct answer, so it runs from 0 to 10. The percentage, the task band
     // and the plural form all depend on that range.
     count = 0;
@@ -38,7 +38,7 @@ sealed class _SmallBasicProgram
     
     // Only the exact input "1" opens the password change. Any other input, not just "2", goes
     // straight to the test.
-    if ((answ == (Primitive)"1"))
+    if ((answ == "1"))
     {
       TextWindow.WriteLine("Вас приветствует утилита смены учительского пароля. Введите действующий пароль (он соответствует номеру поставки) и нажмите Enter:");
       teacherpass = TextWindow.Read();
@@ -71,7 +71,7 @@ sealed class _SmallBasicProgram
     
     // Each answer passes only if it equals the expected key text. Extra spaces or another spelling
     // count as wrong and add nothing to count.
-    if ((answ1 == (Primitive)"program"))
+    if ((answ1 == "program"))
     {
       count += 1;
     }
@@ -83,7 +83,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("4) string;");
     answ2 = TextWindow.Read();
     
-    if ((answ2 == (Primitive)"3"))
+    if ((answ2 == "3"))
     {
       count += 1;
     }
@@ -101,7 +101,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("4) p = 345000");
     answ3 = TextWindow.Read();
     
-    if ((answ3 == (Primitive)"2"))
+    if ((answ3 == "2"))
     {
       count += 1;
     }
@@ -109,7 +109,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("Вопрос №4. Петя хочет найти все решения от 1 до 1000 Диофантова уравнения вида a*x^3 + b*x^2 + c*x + d = 0 (знак * означает умножение, а знак ^ - возведение в степень. Возведение в степень выполняется раньше всего). Каким оператором цикла лучше всего воспользоваться Пете? Введите этот оператор с маленькой буквы и нажмите Enter:");
     answ4 = TextWindow.Read();
     
-    if ((answ4 == (Primitive)"for"))
+    if ((answ4 == "for"))
     {
       count += 1;
     }
@@ -117,7 +117,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("Вопрос №5. С какого слова начинается описание функции в Pascal? Введите это слово с маленькой буквы и нажмите Enter:");
     answ5 = TextWindow.Read();
     
-    if ((answ5 == (Primitive)"function"))
+    if ((answ5 == "function"))
     {
       count += 1;
     }
@@ -129,7 +129,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("4) _");
     answ6 = TextWindow.Read();
     
-    if ((answ6 == (Primitive)"4"))
+    if ((answ6 == "4"))
     {
       count += 1;
     }
@@ -148,7 +148,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("4) p = 0");
     answ7 = TextWindow.Read();
     
-    if ((answ7 == (Primitive)"1"))
+    if ((answ7 == "1"))
     {
       count += 1;
     }
@@ -168,7 +168,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("4) p = 0");
     answ8 = TextWindow.Read();
     
-    if ((answ8 == (Primitive)"3"))
+    if ((answ8 == "3"))
     {
       count += 1;
     }
@@ -180,7 +180,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("4) A and B");
     answ9 = TextWindow.Read();
     
-    if ((answ9 == (Primitive)"2"))
+    if ((answ9 == "2"))
     {
       count += 1;
     }
@@ -197,7 +197,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("4) понятность");
     answ10 = TextWindow.Read();
     
-    if ((answ10 == (Primitive)"4"))
+    if ((answ10 == "4"))
     {
       count += 1;
     }
@@ -238,7 +238,7 @@ sealed class _SmallBasicProgram
     
     // Tells the teacher the results screen was unlocked with a changed password, not the one set
     // at startup.
-    if ((waspasschanged == (Primitive)"True"))
+    if ((waspasschanged == "True"))
     {
       TextWindow.WriteLine("[поставочный пароль был изменен]");
     }
