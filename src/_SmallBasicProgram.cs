@@ -38,7 +38,7 @@ sealed class _SmallBasicProgram
     
     // Only the exact input "1" opens the password change. Any other input, not just "2", goes
     // straight to the test.
-    if ((answ == "1"))
+    if (answ == "1")
     {
       TextWindow.WriteLine("Вас приветствует утилита смены учительского пароля. Введите действующий пароль (он соответствует номеру поставки) и нажмите Enter:");
       teacherpass = TextWindow.Read();
@@ -47,7 +47,7 @@ sealed class _SmallBasicProgram
       while (true)
       {
         
-        if (!((teacherpass != originalpass))) {
+        if (teacherpass == originalpass) {
           break;
         }
         TextWindow.WriteLine("Пароль введен неверно. Повторите попытку:");
@@ -71,7 +71,7 @@ sealed class _SmallBasicProgram
     
     // Each answer passes only if it equals the expected key text. Extra spaces or another spelling
     // count as wrong and add nothing to count.
-    if ((answ1 == "program"))
+    if (answ1 == "program")
     {
       count += 1;
     }
@@ -83,7 +83,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("4) string;");
     answ2 = TextWindow.Read();
     
-    if ((answ2 == "3"))
+    if (answ2 == "3")
     {
       count += 1;
     }
@@ -101,7 +101,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("4) p = 345000");
     answ3 = TextWindow.Read();
     
-    if ((answ3 == "2"))
+    if (answ3 == "2")
     {
       count += 1;
     }
@@ -109,7 +109,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("Вопрос №4. Петя хочет найти все решения от 1 до 1000 Диофантова уравнения вида a*x^3 + b*x^2 + c*x + d = 0 (знак * означает умножение, а знак ^ - возведение в степень. Возведение в степень выполняется раньше всего). Каким оператором цикла лучше всего воспользоваться Пете? Введите этот оператор с маленькой буквы и нажмите Enter:");
     answ4 = TextWindow.Read();
     
-    if ((answ4 == "for"))
+    if (answ4 == "for")
     {
       count += 1;
     }
@@ -117,7 +117,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("Вопрос №5. С какого слова начинается описание функции в Pascal? Введите это слово с маленькой буквы и нажмите Enter:");
     answ5 = TextWindow.Read();
     
-    if ((answ5 == "function"))
+    if (answ5 == "function")
     {
       count += 1;
     }
@@ -129,7 +129,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("4) _");
     answ6 = TextWindow.Read();
     
-    if ((answ6 == "4"))
+    if (answ6 == "4")
     {
       count += 1;
     }
@@ -148,7 +148,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("4) p = 0");
     answ7 = TextWindow.Read();
     
-    if ((answ7 == "1"))
+    if (answ7 == "1")
     {
       count += 1;
     }
@@ -168,7 +168,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("4) p = 0");
     answ8 = TextWindow.Read();
     
-    if ((answ8 == "3"))
+    if (answ8 == "3")
     {
       count += 1;
     }
@@ -180,7 +180,7 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("4) A and B");
     answ9 = TextWindow.Read();
     
-    if ((answ9 == "2"))
+    if (answ9 == "2")
     {
       count += 1;
     }
@@ -197,21 +197,21 @@ sealed class _SmallBasicProgram
     TextWindow.WriteLine("4) понятность");
     answ10 = TextWindow.Read();
     
-    if ((answ10 == "4"))
+    if (answ10 == "4")
     {
       count += 1;
     }
     
     // Picks the practical task by score band: 0 to 4 gets the first task, 5 to 8 the second, and 9
     // or 10 the third. Moving a threshold shifts which band a student lands in.
-    if ((count < 5))
+    if (count < 5)
     {
       TextWindow.WriteLine("Задача: Заданы две клетки шахматной доски. Если они покрашены в один цвет, то выведите слово YES, а если в разные цвета – то NO. Код сохраните в личной папке.");
     }
     else
     {
       
-      if ((count < 9))
+      if (count < 9)
       {
         TextWindow.WriteLine("Задача: Выведите (через пробел) все четные числа от a до b (включительно). Код сохраните в личной папке.");
       }
@@ -229,7 +229,7 @@ sealed class _SmallBasicProgram
     while (true)
     {
       
-      if (!((teacherpass != originalpass))) {
+      if (teacherpass == originalpass) {
         break;
       }
       TextWindow.WriteLine("Пароль введен неверно. Повторите попытку:");
@@ -238,7 +238,7 @@ sealed class _SmallBasicProgram
     
     // Tells the teacher the results screen was unlocked with a changed password, not the one set
     // at startup.
-    if ((waspasschanged == "True"))
+    if (waspasschanged == "True")
     {
       TextWindow.WriteLine("[поставочный пароль был изменен]");
     }
@@ -246,14 +246,14 @@ sealed class _SmallBasicProgram
     // Picks the Russian plural form of "correct answer" to match count: 0 and 5 to 10 take
     // "ответов", 1 takes "ответ", and 2 to 4 take "ответа". Because count stays within 0 to 10,
     // the 11 to 14 exceptions of Russian plurals never arise.
-    if ((count == 0))
+    if (count == 0)
     {
       otvet = " правильных ответов).";
     }
     else
     {
       
-      if ((count == 1))
+      if (count == 1)
       {
         otvet = " правильный ответ).";
       }
@@ -263,9 +263,9 @@ sealed class _SmallBasicProgram
         // By this point count is at least 2, since 0 and 1 were handled above, and it never
         // exceeds 10. So this branch always assigns otvet and the line below never prints an unset
         // suffix.
-        if ((2 <= count))
+        if (2 <= count)
         {
-          if ((count <= 4))
+          if (count <= 4)
           {
             otvet = " правильных ответа).";
           }
